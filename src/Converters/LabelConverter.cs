@@ -1,0 +1,9 @@
+using EvtaZa.Entities;
+
+namespace EvtaZa.Converters
+{
+    public interface LabelConverter
+    {
+        string convertToLabel();
+    }
+}

@@ -1,0 +1,8 @@
+namespace EvtaZa.Entities
+{
+    public class QuotationEntity : BaseEntity
+    {
+        public string Chapter { get; set; }
+        public string Page { get; set; }
+    }
+}

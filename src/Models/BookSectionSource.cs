@@ -1,0 +1,8 @@
+namespace EvtaZa.Models
+{
+    public class BookSectionSource : BookSource
+    {
+        public string BookTitle { get; set; }
+        public string Pages { get; set; }
+    }
+}

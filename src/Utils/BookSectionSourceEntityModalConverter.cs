@@ -1,0 +1,26 @@
+/*
+ * Maps a book-section form into a BookSourceEntity for storage. It copies the title, year, city
+ * and publisher, and splits the author text on ';' into an author list.
+ */
+using EvtaZa.Models;
+using EvtaZa.Entities;
+
+namespace EvtaZa.Utils
+{
+    public class BookSectionSourceEntityModalConverter : AuthorConverter, EntityModalConverter
+    {
+        public object ConvertToEntity(object modal)
+        {
+            BookSourceEntity bookSourceEntity = new BookSourceEntity();
+            // The modal must be a BookSectionSource. Any other type makes this cast throw
+            // InvalidCastException.
+            BookSectionSource bookSectionSource = (BookSectionSource) modal;
+            bookSourceEntity.Title = bookSectionSource.Title;
+            bookSourceEntity.Year = bookSectionSource.Year;
+            bookSourceEntity.City = bookSectionSource.City;
+            bookSourceEntity.Publisher = bookSectionSource.Publisher;
+            bookSourceEntity.Authors = convertToAuthorList(bookSectionSource.Author);
+            return bookSourceEntity;
+        }
+    }
+}

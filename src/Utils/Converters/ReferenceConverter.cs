@@ -1,0 +1,9 @@
+using EvtaZa.Entities;
+
+namespace EvtaZa.Utils.Converters
+{
+    public interface ReferenceConverter
+    {
+        string Convert(FileEntity fileEntity);
+    }
+}

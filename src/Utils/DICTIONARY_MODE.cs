@@ -1,0 +1,8 @@
+namespace EvtaZa.Utils
+{
+    public enum DICTIONARY_MODE
+    {
+        BOOK_DICTIONARY,
+        ONLINE
+    }
+}

@@ -1,0 +1,8 @@
+namespace EvtaZa.Utils
+{
+    public enum VIDEO_SOURCE
+    {
+        DVD,
+        YOUTUBE
+    }
+}
