@@ -4,6 +4,7 @@
  */
 using EvtaZa.Entities;
 using EvtaZa.Models;
+using System;
 
 namespace EvtaZa.Utils
 {
@@ -24,6 +25,11 @@ namespace EvtaZa.Utils
             articlePeriodicalEntity.Month = articlePeriodical.Month;
             articlePeriodicalEntity.Pages = articlePeriodical.Pages;
             return articlePeriodicalEntity;
+        }
+
+        public object ConvertToModal(object entity)
+        {
+            throw new NotSupportedException();
         }
     }
 }

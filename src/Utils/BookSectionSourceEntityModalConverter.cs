@@ -4,6 +4,7 @@
  */
 using EvtaZa.Models;
 using EvtaZa.Entities;
+using System;
 
 namespace EvtaZa.Utils
 {
@@ -21,6 +22,11 @@ namespace EvtaZa.Utils
             bookSourceEntity.Publisher = bookSectionSource.Publisher;
             bookSourceEntity.Authors = convertToAuthorList(bookSectionSource.Author);
             return bookSourceEntity;
+        }
+
+        public object ConvertToModal(object entity)
+        {
+            throw new NotSupportedException();
         }
     }
 }

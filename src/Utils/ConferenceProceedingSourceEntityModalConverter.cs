@@ -4,6 +4,7 @@
  */
 using EvtaZa.Entities;
 using EvtaZa.Models;
+using System;
 
 namespace EvtaZa.Utils
 {
@@ -21,6 +22,11 @@ namespace EvtaZa.Utils
             conferenceProceedingEntity.City = conferenceProceedings.City;
             conferenceProceedingEntity.ConferencePublicationName = conferenceProceedings.ConferencePublicationName;
             return conferenceProceedingEntity;
+        }
+
+        public object ConvertToModal(object entity)
+        {
+            throw new NotSupportedException();
         }
     }
 }

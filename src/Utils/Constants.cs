@@ -5,7 +5,7 @@
  * letter to the next.
  */
 using EvtaZa.Models;
-using EvtaZa.UIBuilders.InTextCitationUIs;
+using EvtaZa.UIBuilders.CitationUIs;
 using System.Collections.Generic;
 
 namespace EvtaZa.Utils

@@ -4,6 +4,7 @@
  */
 using EvtaZa.Entities;
 using EvtaZa.Models;
+using System;
 
 namespace EvtaZa.Utils
 {
@@ -22,6 +23,11 @@ namespace EvtaZa.Utils
             journalArticleEntity.Pages = journalArticle.Pages;
             journalArticleEntity.Authors = convertToAuthorList(journalArticle.Author);
             return journalArticleEntity;
+        }
+
+        public object ConvertToModal(object entity)
+        {
+            throw new NotSupportedException();
         }
     }
 }

@@ -424,7 +424,7 @@ namespace EvtaZa.Views
                 Director = this.textboxDirector.Text,
                 Producer = this.textboxProducer.Text,
                 URL = this.textboxVideoURL.Text,
-                VideoSource = comboVideoSourceTypeList.SelectedIndex == 0 ? VIDEO_SOURCE.ONLINE : VIDEO_SOURCE.PRINT
+                VideoSource = comboVideoSourceTypeList.SelectedIndex == 0 ? VIDEO_SOURCE.YOUTUBE : VIDEO_SOURCE.DVD
             };
         }
 
@@ -439,7 +439,7 @@ namespace EvtaZa.Views
                 City = this.textboxCity.Text,
                 ShortName = this.textboxDictionaryShortName.Text,
                 PrintVersion = this.textboxDictionaryPrintVersion.Text,
-                DictionaryMode = comboDictionaryTypeList.SelectedIndex == 0 ? DICTIONARY_MODE.PRINT : DICTIONARY_MODE.ONLINE,
+                DictionaryMode = comboDictionaryTypeList.SelectedIndex == 0 ? DICTIONARY_MODE.BOOK_DICTIONARY : DICTIONARY_MODE.ONLINE,
                 URL = this.textboxDictionaryURL.Text
             };
         }
