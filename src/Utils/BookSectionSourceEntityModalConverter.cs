@@ -1,6 +1,6 @@
 /*
- * Maps a book-section form into a BookSourceEntity for storage. It copies the title, year, city
- * and publisher, and splits the author text on ';' into an author list.
+ * Maps a book-section form into a BookSectionEntity for storage. It copies the title, year, city,
+ * publisher, book title and pages, and splits the author text on ';' into an author list.
  */
 using EvtaZa.Models;
 using EvtaZa.Entities;
@@ -12,7 +12,7 @@ namespace EvtaZa.Utils
     {
         public object ConvertToEntity(object modal)
         {
-            BookSourceEntity bookSourceEntity = new BookSourceEntity();
+            BookSectionEntity bookSourceEntity = new BookSectionEntity();
             // The modal must be a BookSectionSource. Any other type makes this cast throw
             // InvalidCastException.
             BookSectionSource bookSectionSource = (BookSectionSource) modal;
@@ -21,6 +21,8 @@ namespace EvtaZa.Utils
             bookSourceEntity.City = bookSectionSource.City;
             bookSourceEntity.Publisher = bookSectionSource.Publisher;
             bookSourceEntity.Authors = convertToAuthorList(bookSectionSource.Author);
+            bookSourceEntity.BookTitle = bookSectionSource.BookTitle;
+            bookSourceEntity.Pages = bookSectionSource.Pages;
             return bookSourceEntity;
         }
 

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using EvtaZa.Entities;
 using EvtaZa.Factories;
+using EvtaZa.Models;
 using EvtaZa.Utils;
 using Xunit;
 using static EvtaZa.Tests.Started;
@@ -60,6 +61,30 @@ namespace EvtaZa.Tests
             Assert.Equal("B", Assert.IsType<BookSectionEntity>(read[0].Data).BookTitle);
             Assert.IsType<ThesisSourceEntity>(read[1].Data);
             Assert.IsType<BookSourceEntity>(read[2].Data);
+        }
+
+        [Fact]
+        public void BookSectionReferenceShowsItsBookTitleAndPages()
+        {
+            var entity = EntityFactory.GetConverter(SourceType.BOOK_SECTION).ConvertToEntity(new BookSectionSource
+            {
+                Author = "Humayun, Ahmed", Title = "Chapter One", Year = "1997", City = "Dhaka", Publisher = "Prothoma", BookTitle = "Collected Novels", Pages = "10-20"
+            });
+
+            Assert.Equal("Ahmed, H.  (1997) । (Chapter One) , Collected Novels, (10-20) । Prothoma: Dhaka । ",
+                Reference(new FileEntity(entity, SourceType.BOOK_SECTION, "")));
+        }
+
+        [Fact]
+        public void ThesisReferenceShowsItsUrlAndCountry()
+        {
+            var entity = EntityFactory.GetConverter(SourceType.THESIS).ConvertToEntity(new ThesisSourceModel
+            {
+                Author = "Humayun, Ahmed", Title = "Polymers", Subtitle = "PhD thesis", Year = "1982", City = "Fargo", Country = "USA", Publisher = "NDSU", URL = "http://example.org/t"
+            });
+
+            Assert.Equal("Ahmed, H.  (1982). Polymers. (PhD thesis, NDSU, Fargo, USA). Retrieved from http://example.org/t",
+                Reference(new FileEntity(entity, SourceType.THESIS, "")));
         }
     }
 }

@@ -17,7 +17,9 @@ namespace EvtaZa.Converters.ModelEntities
                 Publisher = sourceModel.Publisher,
                 Subtitle = sourceModel.Subtitle,
                 Title = sourceModel.Title,
-                Year = sourceModel.Year
+                Year = sourceModel.Year,
+                URL = sourceModel.URL,
+                Country = sourceModel.Country
             };
         }
 
@@ -32,7 +34,9 @@ namespace EvtaZa.Converters.ModelEntities
                 Publisher = sourceEntity.Publisher,
                 Subtitle = sourceEntity.Subtitle,
                 Title = sourceEntity.Title,
-                Year = sourceEntity.Year
+                Year = sourceEntity.Year,
+                URL = sourceEntity.URL,
+                Country = sourceEntity.Country
             };
         }
     }
