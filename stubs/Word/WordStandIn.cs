@@ -37,7 +37,7 @@ namespace Word
                 if (command == "quit")
                     return false;
                 if (command == "type")
-                    application.Selection.TypeText(argument);
+                    Document.Selection.TypeText(argument);
                 else if (command == "goto")
                     Document.Selection.Select(int.Parse(argument), int.Parse(argument));
                 else if (command == "select")
