@@ -43,7 +43,8 @@ namespace EvtaZa.Tests
             {
                 Word.Execute(command, output);
             }
-            return output.ToString().Split('\n').Take(output.ToString().Count(c => c == '\n')).ToArray();
+            string printed = output.ToString();
+            return printed.Split('\n').Take(printed.Count(c => c == '\n')).ToArray();
         }
 
         /// <summary>A paper in a folder of its own, whose kept reference list holds these sources.</summary>
